@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class Host {
 
-public int level;
+int level;
 List<GameObject> objects = new List<GameObject>();
 GameObject day, night, player, deathCam, tryAgain;
 GUIText scoreGUI, highScoreGUI;
