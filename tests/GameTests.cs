@@ -39,6 +39,8 @@ public class GameTests {
 		Assert.EndsWith("played impact", host.Frame("land 2"));
 		Assert.DoesNotContain("played", host.Frame("land 1.9"));
 		Assert.EndsWith("played impact", host.Frame("touch 1.5"));
+		Assert.DoesNotContain("played", host.Frame("touch 1.5"));
+		Assert.EndsWith("played impact", host.Frame("land 1 touch 1.5"));
 		Assert.DoesNotContain("played", host.Frame("touch 1.4"));
 	}
 

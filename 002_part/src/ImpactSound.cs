@@ -8,7 +8,9 @@ using UnityEngine;
 public class ImpactSound : MonoBehaviour
 {
     public AudioClip impact;
+    private bool stayPlayed;
     public void  OnCollisionEnter ( Collision collision  )  {
+        stayPlayed = false;
         if ( collision.relativeVelocity.magnitude >= 2 )  {
         audio.PlayOneShot(impact);
         }
@@ -16,8 +18,9 @@ public class ImpactSound : MonoBehaviour
     }
     
     public void  OnCollisionStay ( Collision collision  )  {
-        // Fires every physics step while touching, so the clip repeats at speeds of 1.5 or more.
-        if ( collision.relativeVelocity.magnitude >= 1.5f )  {
+        // Fires every physics step while touching; the clip plays once a contact, at speeds of 1.5 or more.
+        if ( collision.relativeVelocity.magnitude >= 1.5f && !stayPlayed )  {
+        stayPlayed = true;
         audio.PlayOneShot(impact);
         }
         
