@@ -7,20 +7,20 @@ public float jumpHeight=0.5f;
 
 public bool fallDown;
 
-private Vector3 intvelo;
+private Vector3 initialVelocity;
 
 // Use this for initialization
 void Start () {
 	fallDown = false;
 	// Captured once, before any jump or hit.
-	intvelo = rigidbody.velocity;
+	initialVelocity = rigidbody.velocity;
 }
 
 void Update(){
 	// fallDown is never cleared, so after a hit the start velocity is added again every frame.
 	if(fallDown){
 			rigidbody.isKinematic=false;
-			rigidbody.AddForce(intvelo, ForceMode.VelocityChange);
+			rigidbody.AddForce(initialVelocity, ForceMode.VelocityChange);
 
 		}
 	if (Input.GetKeyDown("space")){
